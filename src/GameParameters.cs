@@ -1,0 +1,4 @@
+public static class GameParameters {
+    public static bool useStarsSystem;
+    public static int currentLevel;
+}
