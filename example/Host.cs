@@ -1,7 +1,4 @@
 // The example host: plays the engine's part, building each scene as the editor would and running its frames.
-using System;
-using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
@@ -44,7 +41,7 @@ public static class Host {
             game.timeLabel = new Text();
             game.winPanel = Hidden();
             game.losePanel = Hidden();
-            Add<PointController>().point = new[] { new GameObject { tag = "point" }, new GameObject { tag = "point" }, new GameObject() };
+            Add<PointController>().point = Enumerable.Repeat(0, 3).Select(_ => new GameObject { tag = "point" }).ToArray();
             Add<Car>().lamp = new SpriteRenderer();
         }
         Send("Awake");
@@ -72,7 +69,7 @@ public static class Host {
         ((SC_Levels)scene[0]).BtnLevel_Click((SCL_Button)scene[level]);
         for (int i = 0; i < 3; i++)
             Frame(0.5f);
-        foreach (var point in PointController.inst.point.Take(2))
+        foreach (var point in PointController.inst.point)
             Touch("OnTriggerEnter", point);
         Touch("OnTriggerStay", new GameObject { tag = "parcing" });
         Touch("OnTriggerStay", new GameObject { tag = "parcing2" });

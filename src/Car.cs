@@ -18,8 +18,9 @@ public class Car : MonoBehaviour {
     {
         // Both bay triggers must report the car inside, meaning it is fully parked.
         if (parcing1 && parcing2){
+            if (!lamp.enabled)
+                StartCoroutine("ParcingStay");
             lamp.enabled = true;
-            StartCoroutine("ParcingStay");
             }
         else {
             lamp.enabled = false;

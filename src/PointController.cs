@@ -28,6 +28,9 @@ public class PointController : MonoBehaviour {
         if (numerPoint > 0)
             point[numerPoint - 1].active = false;
 
+        if (numerPoint == point.Length)
+            return;
+
         point[numerPoint].active = true;
 
         numerPoint++;

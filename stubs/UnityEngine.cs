@@ -1,8 +1,5 @@
 // Stand-in for the Unity engine: only what the scripts call and what a host needs to drive them.
-using System;
 using System.Collections;
-using System.Collections.Generic;
-using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine;
@@ -77,7 +74,6 @@ public class MonoBehaviour : Component {
     public void SendMessage(string name, params object[] args) {
         Call(name, args);
         if (name == "Update")
-            // A wait ends after the frame it starts in.
             foreach (var r in routines.ToArray())
                 if (((WaitForSeconds)r.routine.Current).end <= Time.time && !r.routine.MoveNext())
                     routines.Remove(r);

@@ -11,8 +11,11 @@ public class GameTests {
         Assert.Equal(3, GameParameters.currentLevel);
         Assert.Equal("Game3", Application.loadedLevelName);
         Assert.True(GameController.inst.winPanel.active);
+        var log = new System.IO.StringWriter();
+        System.Console.SetOut(log);
         Frame(1);
         Assert.Equal("1:58", GameController.inst.timeLabel.text);
+        Assert.Empty(log.ToString());
     }
 
     [Fact]
